@@ -141,8 +141,7 @@ namespace ELLEDEX.Toolkit.Tester
 
         /// <summary>
         /// This rebuilds the catalogue from scratch: it clears the list and adds every entry again,
-        /// so calling it twice does not duplicate cars. Entries repeated in the code, such as
-        /// Hyundai Elantra and Mercedes-Benz E Class, will still appear twice in search results.
+        /// so calling it twice does not duplicate cars.
         /// </summary>
         private void loadStaticCars()
         {
@@ -280,7 +279,6 @@ namespace ELLEDEX.Toolkit.Tester
             cars.Add(new Car() { Brand = "Hyundai", Model = "Tucson" });
             cars.Add(new Car() { Brand = "Hyundai", Model = "Elantra" });
             cars.Add(new Car() { Brand = "Hyundai", Model = "Accent" });
-            cars.Add(new Car() { Brand = "Hyundai", Model = "Elantra" });
             cars.Add(new Car() { Brand = "Isuzu", Model = "D-max" });
             cars.Add(new Car() { Brand = "Isuzu", Model = "Trooper" });
             cars.Add(new Car() { Brand = "Jaguar", Model = "E-type" });
@@ -345,7 +343,6 @@ namespace ELLEDEX.Toolkit.Tester
             cars.Add(new Car() { Brand = "Mercedes-Benz", Model = "M Class" });
             cars.Add(new Car() { Brand = "Mercedes-Benz", Model = "R Class" });
             cars.Add(new Car() { Brand = "Mercedes-Benz", Model = "S Class" });
-            cars.Add(new Car() { Brand = "Mercedes-Benz", Model = "E Class" });
             cars.Add(new Car() { Brand = "Mercedes-Benz", Model = "Vito" });
             cars.Add(new Car() { Brand = "Mercedes-Benz", Model = "Sprinter" });
             // Ordinal comparison ignores case but does not fold accents, so "Gelandewagen" without

@@ -35,6 +35,7 @@ namespace ELLEDEX.Toolkit.Tester.Tests
         [InlineData("GIULIETTA", "Alfa Romeo Giulietta")]
         [InlineData("aston", "Aston Martin DB9|Aston Martin V8 Vantage")]
         [InlineData("Audi a3", "Audi A3")]
+        [InlineData("elantra", "Hyundai Elantra")]
         public async Task Search_MatchesModelBrandOrBothIgnoringCase(string text, string expected)
         {
             var e = await search(text);

@@ -24,7 +24,7 @@ namespace ELLEDEX.Toolkit.Tester
 
         #endregion
 
-        #region ..
+        #region Fields
 
         /// <summary>
         /// This is filled once by loadStaticCars and only read after that. Because it is static, a

@@ -93,10 +93,8 @@ namespace ELLEDEX.Toolkit.Tester
             // The "as" cast turns any argument that is not a string into null, which the
             // whitespace check then treats like empty text and which yields no matches.
             string filtertext = e.Argument as string;
-            List<Car> result = null;
+            List<Car> result = new List<Car>();
 
-            result = new List<Car>();
-            
             // Null, empty or whitespace-only text skips both the scan and the one-second sleep, so
             // the result is an empty list that comes back at once rather than the whole catalogue.
             if (!string.IsNullOrWhiteSpace(filtertext))

@@ -15,8 +15,7 @@ namespace ELLEDEX.Toolkit.Tester
         #region Events
 
         /// <summary>
-        /// The handler receives either a Result list or an Error, never both from the code shown
-        /// here.
+        /// The handler receives either a Result list or an Error, never both.
         /// </summary>
         public delegate void GetCarsCompletedEventHandler(object sender, GetCarsCompletedEventArgs e);
 
